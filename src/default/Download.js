@@ -1,4 +1,8 @@
-// Downloads url: the server answers it with an attachment, so the page stays as it is.
+// Downloads url in a hidden frame: the server answers it with an attachment, and the page goes on
+// with its scripts.
 function DownloadFile(url) {
-    window.location.href = url;
+    var frame = document.createElement('iframe');
+    frame.style.display = 'none';
+    frame.src = url;
+    document.body.appendChild(frame);
 }
