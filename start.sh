@@ -33,7 +33,7 @@ http {
     scgi_temp_path $run/scgi;
     server {
         listen 127.0.0.1:$port;
-        root $site;
+        root "$site";
         location = / {
             return 302 /index.html;
         }
