@@ -19,6 +19,11 @@ public class ListUserControl : UserControl
 
     public event DateSouceChangeEventHander DateSouceChange;
 
+    /// <summary>
+    /// The commands whose rows download their file.
+    /// </summary>
+    private static readonly DataExchangeCommand[] DownloadCommands = { DataExchangeCommand.SystemBackup, DataExchangeCommand.CommentExport, DataExchangeCommand.RemarkDownload, DataExchangeCommand.Export };
+
     protected Repeater Repeater1;
 
     public DataExchangeCommand CommandName { get; set; }
@@ -59,7 +64,7 @@ public class ListUserControl : UserControl
         button.CommandArgument = fileName;
         // A download answers with the file and leaves the page as it was, so only the other
         // commands show the top page's wait overlay, which their page hides when it is done.
-        if (Array.IndexOf(new[] { DataExchangeCommand.SystemBackup, DataExchangeCommand.CommentExport, DataExchangeCommand.RemarkDownload, DataExchangeCommand.Export }, CommandName) < 0)
+        if (Array.IndexOf(DownloadCommands, CommandName) < 0)
         {
             button.OnClientClick = "if(top!=self)top.ShowWait();";
         }
