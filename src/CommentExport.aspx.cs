@@ -65,8 +65,8 @@ public class CommentExport : Page, IRequiresSessionState
             return;
         }
         string url = string.Format("Download.aspx?DataExchangeKind={0}&FileName={1}", DataExchangeKind.Comment.ToString(), fileName);
-        // With false as the second argument the request continues after the redirect is set.
-        Response.Redirect(url, false);
+        // The download runs in a hidden frame, so the page stays and its alert below is shown.
+        this.Page.RegisterStartupScript(Guid.NewGuid().ToString(), string.Format("<script>DownloadFile('{0}');</script>", HttpUtility.JavaScriptStringEncode(url)));
         this.Page.RegisterStartupScript(Guid.NewGuid().ToString(), "<script>alert('下载完成！');</script>");
     }
 }

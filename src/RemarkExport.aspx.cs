@@ -58,9 +58,9 @@ public partial class RemarkExport : System.Web.UI.Page
         {
             case DataExchangeCommand.RemarkDownload:
                 string url = string.Format("Download.aspx?DataExchangeKind={0}&FileName={1}",DataExchangeKind.ConditionCodeData.ToString(), filename);
-                // Passing false lets the page continue, so the startup script below is still
-                // registered.
-                Response.Redirect(url, false);
+                // The download runs in a hidden frame, so the page stays and its alert below is
+                // shown.
+                Page.RegisterStartupScript(Guid.NewGuid().ToString(), string.Format("<script>DownloadFile('{0}');</script>", System.Web.HttpUtility.JavaScriptStringEncode(url)));
                 Page.RegisterStartupScript(Guid.NewGuid().ToString(), "<script>alert('下载完成！');</script>");
                 break;
         }

@@ -67,9 +67,8 @@ public class SystemBackup : Page, IRequiresSessionState
         }
         // Each row's CommandArgument carries the file name of a backup to download.
         string url = string.Format("Download.aspx?DataExchangeKind={0}&FileName={1}", DataExchangeKind.Backup.ToString(), fileName);
-        // Passing false leaves the request running instead of ending it, so the next line still
-        // executes.
-        Response.Redirect(url, false);
+        // The download runs in a hidden frame, so the page stays and its alert below is shown.
+        this.Page.RegisterStartupScript(Guid.NewGuid().ToString(), string.Format("<script>DownloadFile('{0}');</script>", HttpUtility.JavaScriptStringEncode(url)));
         this.Page.RegisterStartupScript(Guid.NewGuid().ToString(), "<script>alert('下载完成！');</script>");
     }
 }

@@ -56,9 +56,9 @@ public partial class UpdateDataExport : System.Web.UI.Page
         {
             case DataExchangeCommand.Export:
                 string url = string.Format("Download.aspx?DataExchangeKind={0}&FileName={1}", DataExchangeKind.UpdateExport.ToString(), FileName);
-                // Passing false stops the request from ending here, so the lines after this one
-                // still run.
-                Response.Redirect(url, false);
+                // The download runs in a hidden frame, so the page stays and its alert below is
+                // shown.
+                this.Page.RegisterStartupScript(Guid.NewGuid().ToString(), string.Format("<script>DownloadFile('{0}');</script>", EscapeScriptString(url)));
                 this.Page.RegisterStartupScript(Guid.NewGuid().ToString(), "<script>alert('下载完成！');</script>");
                 break;
             default:

@@ -43,10 +43,10 @@ namespace IbvManagement.Tests
             WebPage page = site.Open("CommentExport.aspx").Post("HeaderUserControl1$btnDataExchange");
             string fileName = page.Files[0];
 
-            WebPage redirected = page.Post(page.Row(fileName, "submit"));
+            WebPage downloaded = page.Post(page.Row(fileName, "submit"));
 
-            Assert.Equal(HttpStatusCode.Found, redirected.Response.StatusCode);
-            Assert.Equal(File.ReadAllBytes(site.PathOf("IbvManagement/Data/Comment/" + fileName)), redirected.Download(redirected.Response.Headers.Location.OriginalString));
+            string link = Regex.Match(downloaded.Scripts, @"DownloadFile\('([^']*)'\);").Groups[1].Value;
+            Assert.Equal(File.ReadAllBytes(site.PathOf("IbvManagement/Data/Comment/" + fileName)), downloaded.Download(link));
             Assert.Equal(HttpStatusCode.NotFound, site.Open("Download.aspx?DataExchangeKind=Comment&FileName=../../../Comment/note.txt").Response.StatusCode);
         }
     }
