@@ -62,8 +62,8 @@ public class ListUserControl : UserControl
         button.Text = CommandText;
         button.CommandName = CommandName.ToString();
         button.CommandArgument = fileName;
-        // A download answers with the file and leaves the page as it was, so only the other
-        // commands show the top page's wait overlay, which their page hides when it is done.
+        // The page that a download row brings back starts the download but does not hide the top
+        // page's wait overlay, so only the other commands show it, which their page hides when done.
         if (Array.IndexOf(DownloadCommands, CommandName) < 0)
         {
             button.OnClientClick = "if(top!=self)top.ShowWait();";

@@ -12,7 +12,7 @@ namespace IbvManagement.Tests
     /// </summary>
     public sealed class WebPage
     {
-        public static readonly HttpClient Client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
+        public static readonly HttpClient Client = new HttpClient();
 
         private WebPage(string url, HttpResponseMessage response)
         {
@@ -82,7 +82,7 @@ namespace IbvManagement.Tests
         }
 
         /// <summary>
-        /// The bytes at a link or redirect of the page, as a browser fetches them.
+        /// The bytes at a link of the page, as a browser fetches them.
         /// </summary>
         public byte[] Download(string link)
         {
