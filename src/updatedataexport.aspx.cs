@@ -45,17 +45,14 @@ public partial class UpdateDataExport : System.Web.UI.Page
 
     #region ListUserControl1_DateItemCommand
 
-    /// <summary>
-    /// This local FileName hides the FileName field of the same name.
-    /// </summary>
     void ListUserControl1_DateItemCommand(object sender, System.Web.UI.WebControls.CommandEventArgs e)
     {
-        string FileName = e.CommandArgument.ToString();
+        string fileName = e.CommandArgument.ToString();
         DataExchangeCommand dataExchangeCommand = (DataExchangeCommand)Enum.Parse(typeof(DataExchangeCommand), e.CommandName.ToString(), true);
         switch (dataExchangeCommand)
         {
             case DataExchangeCommand.Export:
-                string url = string.Format("Download.aspx?DataExchangeKind={0}&FileName={1}", DataExchangeKind.UpdateExport.ToString(), FileName);
+                string url = string.Format("Download.aspx?DataExchangeKind={0}&FileName={1}", DataExchangeKind.UpdateExport.ToString(), fileName);
                 // The download runs in a hidden frame, so the page stays and its alert below is
                 // shown.
                 this.Page.RegisterStartupScript(Guid.NewGuid().ToString(), string.Format("<script>DownloadFile('{0}');</script>", EscapeScriptString(url)));
